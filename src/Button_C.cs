@@ -1,0 +1,33 @@
+using UnityEngine;
+
+public class Button_C : MonoBehaviour {
+
+
+	
+	// Use this for initialization
+	void Start () {
+
+		Debug.Log ("I've awoken!!!");
+		
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		
+	}
+
+	public void Continue () {
+
+		// Reads the key as an int, while LS_Back writes it as a string, so the two must agree on
+		// the stored type.
+		Storage.currentLevel = PlayerPrefs.GetInt ("CurrentLevel");
+
+		Debug.Log (Storage.currentLevel);
+
+		// Loads by build index, so the stored level must match a scene index in the build
+		// settings.
+		Application.LoadLevel (Storage.currentLevel);
+
+
+	}
+}

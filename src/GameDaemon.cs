@@ -1,0 +1,98 @@
+using UnityEngine;
+using System.Collections;
+using UnityEngine.UI;
+
+public class GameDaemon : MonoBehaviour {
+
+	/// <summary>
+	/// Static counter raised by found items; reset per scene in Awake.
+	/// </summary>
+	public static int dynamicCheck;
+
+	public int successCount;
+
+	public ScoreObject score;
+
+	public Text_Timer clock;
+
+	void Awake () {
+
+		dynamicCheck = 0;
+
+		clock = FindObjectOfType<Text_Timer> ();
+
+	}
+
+	void Start () {
+
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		
+		// Stays true every frame after success, so the save and coroutine repeat until the scene
+		// unloads.
+		if (dynamicCheck == successCount) {
+
+			// Saved under the scene name as key; fb reads scores by level number, so the two keys
+			// only match if scenes are named by number.
+			PlayerPrefs.SetInt (Application.loadedLevelName, Scoress ());
+
+			Debug.Log ("GD : " + Application.loadedLevelName + score.getScore ());
+
+			StartCoroutine (routineLoadNext ());
+		}
+		
+	}
+
+	IEnumerator routineLoadNext () {
+
+		yield return new WaitForSeconds (0.5f);
+
+
+		FindObjectOfType<Canvas> ().enabled = false;
+
+		yield return new WaitForSeconds (0.5f);
+
+		Application.LoadLevel ("Level_Select");
+
+	}
+
+	int Scoress () {
+
+		int bonus = 0;
+
+		int time = clock.getTime ();
+
+		// Bonus tiers are by seconds: for example 20 s gives 700 and 90 s gives 100; 0 or over 120
+		// s gives none.
+		if (time > 0 && time <= 15) {
+
+			bonus += 1000;
+
+		} else if (time > 15 && time <= 30) {
+
+			bonus += 700;
+
+		} else if (time > 30 && time <= 45) {
+
+			bonus += 500;
+
+		} else if (time > 45 && time <= 60) {
+
+			bonus += 250;
+
+		} else if (time > 60 && time <= 120) {
+
+			bonus += 100;
+
+		} 
+
+		PlayerPrefs.SetInt ("B", bonus);
+
+		PlayerPrefs.SetInt ("T", time);
+
+		return score.getScore () + bonus;
+
+	}
+}

@@ -1,0 +1,45 @@
+using UnityEngine;
+
+public class fb : MonoBehaviour {
+
+	private int level;
+
+	private string score;
+
+	public string AppID;
+	public string Link;
+	public string Picture;
+	public string Name;
+	public string Caption;
+	public string Description;
+
+
+	void Awake () {
+
+
+		int lev = PlayerPrefs.GetInt ("CurrentLevel");
+
+		// Score is stored under the level number as key, defaulting to 0 if unset.
+		string scor = PlayerPrefs.GetInt (lev.ToString()).ToString();
+
+		// Built in Awake, so the caption shows whatever level and score were saved before this
+		// object woke.
+		Caption =  "I just scored " + scor + " in level " + lev.ToString() + " friends! Can you beat it?";
+		Picture = "https://share.example/score-picture.png";
+	
+	}
+
+
+	public void ShareScoreOnFB()
+	{
+		Application.OpenURL ("https://www.facebook.com/dialog/feed?app_id="+AppID+"&link="+Link+"&picture="+Picture+"&name="+ReplaceSpace(Name)+"&caption="+ReplaceSpace(Caption)+"&description="+ReplaceSpace(Description)+"&redirect_uri=https://facebook.com/");
+	}
+
+
+
+	private string ReplaceSpace(string val)
+	{
+		// Only spaces are escaped; other URL-special characters go through as they are.
+		return val.Replace (" ", "%20");
+	}
+}
