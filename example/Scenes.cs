@@ -29,7 +29,10 @@ public static class Scenes
 	{
 		GameObject made = new GameObject(name);
 		if (parent != null)
+		{
 			made.transform.SetParent(parent.transform);
+			made.transform.localPosition = new Vector3();
+		}
 		return made;
 	}
 
@@ -66,7 +69,7 @@ public static class Scenes
 		for (int i = 0; i < Items.Length; i++)
 		{
 			Image item = Add<Image>(Items[i], holder);
-			item.transform.localPosition = new Vector3(i % 5 * 120, i / 5 * -120, 0);
+			item.transform.localPosition = new Vector3(60 + i % 5 * 120, i / 5 * -120, 0);
 			item.rectTransform.sizeDelta = new Vector2(80, 80);
 			item.gameObject.tag = Items[i] == "OImage_stetho" || Items[i] == "OImage_Hour_glass" ? "Kill" : "Untagged";
 			Wire(item.gameObject, right, "Check", Items[i]);

@@ -18,8 +18,7 @@ public class Button_C : MonoBehaviour {
 
 	public void Continue () {
 
-		// Reads the key as an int, while LS_Back writes it as a string, so the two must agree on
-		// the stored type.
+		// Reads the key as an int, as LS_Back writes it.
 		Storage.currentLevel = PlayerPrefs.GetInt ("CurrentLevel");
 
 		Debug.Log (Storage.currentLevel);

@@ -19,6 +19,8 @@ public class GameDaemon : MonoBehaviour {
 
 		dynamicCheck = 0;
 
+		Storage.currentLevel = Application.loadedLevel;
+
 		clock = FindObjectOfType<Text_Timer> ();
 
 	}
@@ -30,17 +32,17 @@ public class GameDaemon : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		
-		// Stays true every frame after success, so the save and coroutine repeat until the scene
-		// unloads.
+		// Once all are found, the score is saved once and the behaviour switches itself off.
 		if (dynamicCheck == successCount) {
 
-			// Saved under the scene name as key; fb reads scores by level number, so the two keys
-			// only match if scenes are named by number.
-			PlayerPrefs.SetInt (Application.loadedLevelName, Scoress ());
+			// Saved under the level number as key, as Canvas_leaderboard and fb read it.
+			PlayerPrefs.SetInt (Application.loadedLevel.ToString (), Scoress ());
 
 			Debug.Log ("GD : " + Application.loadedLevelName + score.getScore ());
 
 			StartCoroutine (routineLoadNext ());
+
+			enabled = false;
 		}
 		
 	}

@@ -10,9 +10,8 @@ public class LS_Back : MonoBehaviour {
 
 		Debug.Log ("level" + lvl);
 
-		// Stored as a string; Menu_Continue parses this key with Int32.Parse, so it must stay
-		// numeric text.
-		PlayerPrefs.SetString ("CurrentLevel", lvl.ToString ());
+		// Stored as an int, as every reader of this key reads it.
+		PlayerPrefs.SetInt ("CurrentLevel", lvl);
 
 		// Set before the scene change because the MENU scene loads fresh and only static state
 		// carries over.

@@ -31,11 +31,14 @@ public class LevelManager : MonoBehaviour
 	
 	public void FreshStart()
 	{
-		// The tutorial scene is shown until the "how" key exists in PlayerPrefs.
+		// The tutorial scene is shown until the "how" key exists in PlayerPrefs; it is set on the way there.
 		if(PlayerPrefs.HasKey("how"))
 			FStart();
 		else
+		{
+			PlayerPrefs.SetInt("how", 1);
 			Application.LoadLevel("HowTo");
+		}
 	}
 	public void FStart()
 	{

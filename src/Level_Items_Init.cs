@@ -33,7 +33,7 @@ public class Level_Items_Init : MonoBehaviour
 			// Index 0 (this object) and index 1 (the first child) stay where they are; each later
 			// child moves by i times 100 along x.
 			if(i > 1)
-				rt.localPosition += rt.localPosition + new Vector3(i * 100,0,0);
+				rt.localPosition += new Vector3(i * 100,0,0);
 			i++;
 		}
 	}

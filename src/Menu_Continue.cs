@@ -5,11 +5,11 @@ public class Menu_Continue : MonoBehaviour {
 
 
 	void Awake () {
-		// Parse throws if the stored string is not numeric text.
+		// The button stays only when a level above 1 is saved.
 		if (PlayerPrefs.HasKey ("CurrentLevel")) {
 
 
-			int lvl = System.Int32.Parse (PlayerPrefs.GetString ("CurrentLevel"));
+			int lvl = PlayerPrefs.GetInt ("CurrentLevel");
 
 			// A saved level of 1 or less hides the Continue button.
 			if (lvl <= 1) {
@@ -21,6 +21,8 @@ public class Menu_Continue : MonoBehaviour {
 				return;
 
 			}
+
+			return;
 
 		}
 

@@ -50,7 +50,7 @@ public class Randomizer : MonoBehaviour {
 
 		for (int k = 0; k < 10; k++) {
 
-			children [k].transform.position = positionMatrix [k];
+			children [k + 1].transform.position = positionMatrix [k];
 
 		}
 	}

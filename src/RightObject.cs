@@ -19,6 +19,8 @@ public class RightObject : MonoBehaviour
 	{
 		// Runs in Awake, so the grid items grow before any Start or click code reads their sizes.
 		EnlargeSize();
+		// Each finding round starts from a score of 0.
+		ScoreKeeper.ScoreReset();
 	}
 
 	//Enlarge each of the 8 objects of the grid by 5px.
@@ -79,6 +81,7 @@ public class RightObject : MonoBehaviour
 
 		//Set enabled field of object Image_Component to false.(Thus, removing the object form the grid)
 		GameObject.Find(name).GetComponent<Image>().enabled = false;
+		GameDaemon.dynamicCheck++;
 
 		// The win test reads the other item's enabled flag, so the second item to be removed
 		// always triggers the win, whichever order they are found in.
@@ -224,6 +227,6 @@ public class RightObject : MonoBehaviour
 	//Back to Start Option
 	public void iQuit()
 	{
-		Application.LoadLevel("Start_Screen");
+		Application.LoadLevel("MENU");
 	}
 }

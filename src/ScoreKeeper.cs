@@ -50,8 +50,7 @@ public static class ScoreKeeper
 	//Get the current/stored value of Score.
 	public static void getInPrefs()
 	{
-		// The value read here is neither returned nor stored.
-		int i = PlayerPrefs.GetInt("HighScore");		
+		SCORE = PlayerPrefs.GetInt("HighScore");
 	}
 
 	//Uing an array to store the value of Score incase of a return to level.

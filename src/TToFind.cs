@@ -83,15 +83,13 @@ public class TToFind : MonoBehaviour
 		// original x at 10 and a subject x of 4, dist is 6 and the section moves to x = 16.
 		if(subjectPos.x < postion.x)
 		{
-			// Taking the absolute values of both sides first is not the same as x - subject.x when
-			// their signs differ.
-			dist = Mathf.Abs(Mathf.Abs(postion.x) - Mathf.Abs(subjectPos.x));
+			dist = Mathf.Abs(postion.x - subjectPos.x);
 			digress = true;
 		}
 		else
 			{
 			digress = false;
-			dist = Mathf.Abs(Mathf.Abs(subjectPos.x) - Mathf.Abs(postion.x));
+			dist = Mathf.Abs(subjectPos.x - postion.x);
 		}
 
 		if(dist != 0 && digress == true)
