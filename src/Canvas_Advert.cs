@@ -26,10 +26,9 @@ public class Canvas_Advert : MonoBehaviour {
 	}
 	void Update(){
 		if (Application.loadedLevelName != currentLevel) {
-			// Level_Select is never stored in currentLevel, so going to it keeps the last level's
-			// ads.
+			currentLevel = Application.loadedLevelName;
+			// Going to Level_Select keeps the ads loaded hidden during the last level.
 			if (Application.loadedLevelName != "Level_Select") {
-				currentLevel = Application.loadedLevelName;
 				DestroyAd ();
 				getNewAd ();
 				// The new banner stays hidden during play; Display shows it.

@@ -15,6 +15,8 @@ public class Panel2 : MonoBehaviour {
 
 		pause = FindObjectOfType<Button_Pause> ();
 
+		Panel2Name = name;
+
 		_button = GetComponentInChildren<Button> ();
 
 	}

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
@@ -50,6 +51,12 @@ public abstract class Play : IDisposable
 	protected static T Get<T>(string name)
 	{
 		return GameObject.Find(name).GetComponent<T>();
+	}
+
+	// How many log lines read line.
+	protected int Logged(string line)
+	{
+		return log.ToString().Split('\n').Count(l => l.Trim() == line);
 	}
 
 	protected static string TextOf(string name)
