@@ -44,7 +44,7 @@ public class Behaviour_Menu_buttons : MonoBehaviour {
 
 		// Fades over 5 s but hands off after 2 s, so neither fade finishes before the reverse one
 		// starts.
-		image.CrossFadeAlpha (20f, 5f, false);
+		image.CrossFadeAlpha (0.2f, 5f, false);
 
 		yield return new WaitForSeconds (2f);
 

@@ -50,6 +50,8 @@ public class Panel_How : MonoBehaviour
 	//Desired effects by ActivateCoroutine().
 	public void Activate()
 	{
+		// A running timer is stopped first, so the panel shows for seven seconds from the last call.
+		StopAllCoroutines();
 		StartCoroutine(ActivateCoroutine());
 	}
 
@@ -58,8 +60,6 @@ public class Panel_How : MonoBehaviour
 	{
 		Enable();
 
-		// Calling Activate again while the panel is showing starts a second timer, and the first
-		// timer can hide the panel early.
 		yield return new WaitForSeconds(7);
 
 		Disable();

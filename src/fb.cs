@@ -39,7 +39,7 @@ public class fb : MonoBehaviour {
 
 	private string ReplaceSpace(string val)
 	{
-		// Only spaces are escaped; other URL-special characters go through as they are.
-		return val.Replace (" ", "%20");
+		// The whole value is escaped, so characters such as & and # can't break the address.
+		return System.Uri.EscapeDataString (val);
 	}
 }
