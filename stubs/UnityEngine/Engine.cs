@@ -35,6 +35,7 @@ namespace UnityEngine {
 		}
 
 		public static void Load (int index) {
+			pendingLevel = -1;
 			foreach (GameObject g in live.ToList ())
 				if (!Root (g).kept)
 					Kill (g);
@@ -64,9 +65,7 @@ namespace UnityEngine {
 			routines.RemoveAll (c => c.done || c.owner.destroyed);
 			DestroyDoomed ();
 			if (pendingLevel >= 0) {
-				int level = pendingLevel;
-				pendingLevel = -1;
-				Load (level);
+				Load (pendingLevel);
 				DestroyDoomed ();
 			}
 		}
@@ -99,6 +98,7 @@ namespace UnityEngine {
 			PlayerPrefs.DeleteAll ();
 			Social.localUser.authenticated = false;
 			Social.Active = null;
+			Social.scores.Clear ();
 			Advertisement.MakeReady (null);
 		}
 
