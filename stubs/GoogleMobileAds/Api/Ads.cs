@@ -19,7 +19,7 @@ namespace GoogleMobileAds.Api {
 	public class CustomNativeTemplateAd { }
 
 	public class BannerView {
-		public string state = "new";
+		string state = "new";
 
 		public BannerView (string adUnitId, AdSize size, AdPosition position) { }
 
@@ -32,7 +32,7 @@ namespace GoogleMobileAds.Api {
 	}
 
 	public class InterstitialAd {
-		public string state = "new";
+		string state = "new";
 
 		public InterstitialAd (string adUnitId) { }
 
