@@ -75,8 +75,10 @@ public class Canvas_Advert : MonoBehaviour {
 	}
 	public void Display(){
 		Debug.Log ("Inside Display!!!");
+		if (bannerView == null)
+			getNewAd ();
 		bannerView.Show ();
-		while(!hasBeenShown){
+		if(!hasBeenShown){
 			if (interstitial.IsLoaded ()) {
 				hasBeenShown = true;
 				interstitial.Show ();

@@ -55,8 +55,11 @@ public class RightObject : MonoBehaviour
 		//for Play the "tin" sound.
 		pointAudio();
 
+		//A found object takes no more taps.
+		GameObject.Find(name).GetComponent<Button>().interactable = false;
+
 		//Store the size of the object so that the pseudo image can be sized from it.
-		size = GameObject.Find(name).GetComponent<Image>().rectTransform.sizeDelta;
+		Vector2 size = GameObject.Find(name).GetComponent<Image>().rectTransform.sizeDelta;
 		
 		//Resize the image to 100px, 100px.
 		GameObject.Find(name).GetComponent<Image>().rectTransform.sizeDelta = new Vector2(100,100);
@@ -68,7 +71,7 @@ public class RightObject : MonoBehaviour
 		yield return new WaitForSeconds(0.5f);
 
 		//Set the transparency to 50%.
-		GameObject.Find(name).GetComponent<Image>().CrossFadeAlpha(50f, 0.5f, false);
+		GameObject.Find(name).GetComponent<Image>().CrossFadeAlpha(0.5f, 0.5f, false);
 
 		yield return new WaitForSeconds(0.5f);
 
@@ -110,6 +113,7 @@ public class RightObject : MonoBehaviour
 		ScoreKeeper.Score100();
 
 		//Select the pseudo image and place it in the position of the removed image.
+		this.size = size;
 		PseudoTrans(name);
 	}
 
@@ -144,7 +148,7 @@ public class RightObject : MonoBehaviour
 		yield return new WaitForSeconds(0.5f);
 
 		//Set the transparency to 50%.
-		GameObject.Find(name).GetComponent<Image>().CrossFadeAlpha(50f, 0.5f, false);
+		GameObject.Find(name).GetComponent<Image>().CrossFadeAlpha(0.5f, 0.5f, false);
 		
 		yield return new WaitForSeconds(0.5f);
 

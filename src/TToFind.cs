@@ -131,12 +131,10 @@ public class TToFind : MonoBehaviour
 	//Centre the item in the scroll view by setting the vertical scroll position.
 	public void CenterToItem(RectTransform obj)
 	{
-		// This mixes anchor units, pixel positions and a sibling fraction, then divides by 100;
-		// Clamp01 keeps the result in the 0 to 1 range that the scroll view accepts.
-		float newnormalizedPosition = scrollTransform.anchorMin.y - obj.anchoredPosition.y;
-		newnormalizedPosition += (float)obj.transform.GetSiblingIndex() /
-		 							(float)scroll.content.transform.childCount;
-		newnormalizedPosition /= 100f;
+		// The item's place in the list, from 1 for the first to 0 for the last, is the scroll
+		// position that brings it to the middle of the view.
+		float newnormalizedPosition = (float)obj.transform.GetSiblingIndex() /
+		 							(float)(scroll.content.transform.childCount - 1);
 
 		newnormalizedPosition = Mathf.Clamp01(1 - newnormalizedPosition);
 		scroll.verticalNormalizedPosition = newnormalizedPosition;

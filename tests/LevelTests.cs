@@ -33,6 +33,7 @@ public class LevelTests : Play
 	{
 		Load("Shimla");
 		Tap("OImage_stetho");
+		Assert.False(Engine.Tap("OImage_stetho"));
 		Tap("OImage_Hour_glass");
 		Wait(3);
 		Assert.Equal("Level_Select", Scene);
@@ -74,6 +75,8 @@ public class LevelTests : Play
 		TToFind list = Get<TToFind>("Content");
 		list.Offsetter(new Vector3(-4, 0, 0));
 		Assert.Equal(24, list.transform.position.x);
+		list.CenterToItem(Get<RectTransform>("Image_ob2"));
+		Assert.Equal(0, list.scroll.verticalNormalizedPosition);
 
 		Load("Level_Select");
 		Assert.Equal(new Vector3(0, 50, 0), GameObject.Find("Button_Dehli").transform.localPosition);
