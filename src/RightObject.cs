@@ -133,6 +133,8 @@ public class RightObject : MonoBehaviour
 		// The colour and size are saved first so the red, 100 by 100 highlight can be undone
 		// afterwards.
 		Color present = GameObject.Find(name).GetComponent<Image>().color;
+		//The object takes no more taps until it is restored, so a second tap saves no highlight.
+		GameObject.Find(name).GetComponent<Button>().interactable = false;
 		
 		Vector2 presentSizeDelta = GameObject.Find(name).GetComponent<Image>().rectTransform.sizeDelta;
 
@@ -160,6 +162,7 @@ public class RightObject : MonoBehaviour
 
 		//Set size to present
 		GameObject.Find(name).GetComponent<Image>().rectTransform.sizeDelta = presentSizeDelta;
+		GameObject.Find(name).GetComponent<Button>().interactable = true;
 
 		//Send score to score keeper
 		ScoreKeeper.Score25r();

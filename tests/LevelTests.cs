@@ -10,7 +10,11 @@ public class LevelTests : Play
 	{
 		Load("HowTo");
 		Tap("OImage_meds");
+		Wait(0.1f);
+		Engine.Tap("OImage_meds");
 		Wait(2);
+		Assert.Equal(Color.white, Get<Image>("OImage_meds").color);
+		Assert.Equal(new Vector2(85, 85), Get<Image>("OImage_meds").rectTransform.sizeDelta);
 		Tap("OImage_stetho");
 		Wait(2);
 		Assert.Equal("Item left to find: Hourglass", TextOf("Text_Mission"));
