@@ -49,7 +49,7 @@ public class Button_Hint : MonoBehaviour {
 		} else {
 			// With x false, Button_OK pauses the game when the panel it belongs to appears.
 			x = false;
-			onGUI ();
+			showPanel ();
 		}
 	}
 
@@ -66,23 +66,22 @@ public class Button_Hint : MonoBehaviour {
 			// With x true, Button_OK does not pause again, because onClick already paused the
 			// game.
 			x = true;
-			onGUI ();
+			showPanel ();
 			break;
 		case ShowResult.Failed:
 			Debug.LogError ("Video failed to show.");
 			x = true;
-			onGUI ();
+			showPanel ();
 			break;
 		}
 	}
-	void onGUI(){
+	void showPanel(){
 		Canvas canvas = FindObjectOfType<Canvas> ();
 		Transform tr = canvas.transform;
 		// Overlay mode draws the panel above the scene; Button_OK switches the canvas back to
 		// camera space.
 		canvas.renderMode = RenderMode.ScreenSpaceOverlay;
-		Vector3 position = new Vector3 (tr.position.x, tr.position.y, tr.position.z);
-		GameObject panelClone = (GameObject)Instantiate (panel, position,tr.rotation);
+		GameObject panelClone = (GameObject)Instantiate (panel, tr.position,tr.rotation);
 		panelClone.transform.SetParent (tr);
 	}
 

@@ -34,12 +34,12 @@ public class Hints : MonoBehaviour {
 		// Pause only pauses, never toggles, so repeated hint clicks keep the game paused.
 		pause.Pause ();
 
-		onGUI ();
+		showPanel ();
 
 
 	}
 
-	void onGUI () {
+	void showPanel () {
 
 		{	
 
@@ -51,9 +51,7 @@ public class Hints : MonoBehaviour {
 			// back to camera mode.
 			canvas.renderMode = RenderMode.ScreenSpaceOverlay;
 
-			Vector3 temp = new Vector3 (t.position.x, t.position.y, t.position.z);
-
-			GameObject duplicate = Instantiate (panel, temp, t.rotation) as GameObject;
+			GameObject duplicate = Instantiate (panel, t.position, t.rotation) as GameObject;
 
 			duplicate.transform.SetParent (t);
 

@@ -63,7 +63,7 @@ public class LevelManager : MonoBehaviour
 	public void Cont()
 	{
 		Debug.Log("Inside Cont");
-		onGUI();
+		showPanel();
 	}
 	public void Continue()
 	{
@@ -77,14 +77,11 @@ public class LevelManager : MonoBehaviour
 	/// Places a copy of the panel prefab at the canvas position and makes it a child of the canvas
 	/// so it is drawn with the UI.
 	/// </summary>
-	void onGUI()
+	void showPanel()
 	{
 		Transform refer = FindObjectOfType<Canvas>().transform;
 		
-		Vector3 temporaryHolder = new Vector3(refer.position.x, refer.position.y,refer.position.z);
-		
-		
-		GameObject buttonInst = Instantiate(panel, temporaryHolder, refer.rotation) as GameObject;
+		GameObject buttonInst = Instantiate(panel, refer.position, refer.rotation) as GameObject;
 		buttonInst.transform.SetParent(refer);
 	}
 	

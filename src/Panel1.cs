@@ -189,7 +189,7 @@ public class Panel1 : MonoBehaviour
 
                 Debug.Log("Video completed. Offer a reward to the player.");
 
-                onGUI ();
+                showPanel ();
 
                 break;
 
@@ -210,7 +210,7 @@ public class Panel1 : MonoBehaviour
 
     }
 
-	void onGUI () {
+	void showPanel () {
 
 		{	
 
@@ -221,9 +221,7 @@ public class Panel1 : MonoBehaviour
 			// Overlay mode lets the next panel draw above the scene, as in Hints.
 			canvas.renderMode = RenderMode.ScreenSpaceOverlay;
 
-			Vector3 temp = new Vector3 (t.position.x, t.position.y, t.position.z);
-
-			GameObject duplicate = Instantiate (panel, temp, t.rotation) as GameObject;
+			GameObject duplicate = Instantiate (panel, t.position, t.rotation) as GameObject;
 
 			duplicate.transform.SetParent (t);
 
