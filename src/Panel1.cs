@@ -135,17 +135,17 @@ public class Panel1 : MonoBehaviour
 
             // Without a ready ad the dialog shows a connectivity notice instead of failing
             // silently.
-            showAD1("Please check your internet connectivity...");
+            showNotice("Please check your internet connectivity...");
 
         }
 
     }
 
-    void showAD1(string x)
+    void showNotice(string notice)
     {
 
         // Keeps the current text so the coroutine can restore it after the message.
-        string temp = GetComponent<Text>().text;
+        string text = GetComponent<Text>().text;
 
         foreach (Button btn in buttons)
         {
@@ -155,19 +155,19 @@ public class Panel1 : MonoBehaviour
 
         }
 
-        StartCoroutine(showAD2(temp, x));
+        StartCoroutine(noticeRoutine(text, notice));
 
     }
 
-    IEnumerator showAD2(string msg, string x)
+    IEnumerator noticeRoutine(string text, string notice)
     {
 
-        GetComponent<Text>().text = x;
+        GetComponent<Text>().text = notice;
 
         // Message stays visible for 2 seconds before the original text and buttons return.
         yield return new WaitForSeconds(2);
 
-        GetComponent<Text>().text = msg;
+        GetComponent<Text>().text = text;
 
 
         foreach (Button btn in buttons)
@@ -195,13 +195,13 @@ public class Panel1 : MonoBehaviour
 
             case ShowResult.Failed:
 
-                showAD1("Watching the whole video is mandatory to view the hints");
+                showNotice("Watching the whole video is mandatory to view the hints");
 
                 break;
 
             case ShowResult.Skipped:
 
-                showAD1("Watching the whole video is mandatory to view the hints");
+                showNotice("Watching the whole video is mandatory to view the hints");
 
 
                 break;
