@@ -5,7 +5,7 @@ using System.Collections;
 
 [RequireComponent(typeof (Button))]
 public class Button_Hint : MonoBehaviour {
-	public static bool x;
+	public static bool alreadyPaused;
 	public GameObject panel;
 	private GameObject[] objects;
 	public string zoneId;
@@ -47,8 +47,8 @@ public class Button_Hint : MonoBehaviour {
 			options.resultCallback = HandleShowResult;
 			Advertisement.Show (zoneId,options);
 		} else {
-			// With x false, Button_OK pauses the game when the panel it belongs to appears.
-			x = false;
+			// With alreadyPaused false, Button_OK pauses the game when the panel it belongs to appears.
+			alreadyPaused = false;
 			showPanel ();
 		}
 	}
@@ -57,20 +57,20 @@ public class Button_Hint : MonoBehaviour {
 		switch (result) {
 		case ShowResult.Finished:
 			Debug.Log ("Video completed. Offer a reward to the player.");
-			x = false;
+			alreadyPaused = false;
 			pause.Resume();
 			showHints ();
 			break;
 		case ShowResult.Skipped:
 			Debug.LogWarning ("Video was skipped.");
-			// With x true, Button_OK does not pause again, because onClick already paused the
+			// With alreadyPaused true, Button_OK does not pause again, because onClick already paused the
 			// game.
-			x = true;
+			alreadyPaused = true;
 			showPanel ();
 			break;
 		case ShowResult.Failed:
 			Debug.LogError ("Video failed to show.");
-			x = true;
+			alreadyPaused = true;
 			showPanel ();
 			break;
 		}
@@ -102,10 +102,8 @@ public class Button_Hint : MonoBehaviour {
 			GameObject.Find ("Audio_Hint_Object").GetComponent<AudioSource> ().Play ();
 			Color init = obj.GetComponent<Image> ().color;
 			Vector2 initSize = obj.GetComponent<Image>().rectTransform.sizeDelta;
-			Color temp = init;
 			obj.GetComponent<Image> ().rectTransform.sizeDelta = new Vector2 (initSize.x+ initSize.x, initSize.y + initSize.y);
-			temp = Color.yellow;
-			obj.GetComponent<Image> ().color = temp;
+			obj.GetComponent<Image> ().color = Color.yellow;
 			yield return new WaitForSeconds (0.9f);
 			obj.GetComponent<Image> ().color = init;
 			obj.GetComponent<Image> ().rectTransform.sizeDelta = initSize;

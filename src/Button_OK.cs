@@ -7,9 +7,9 @@ public class Button_OK : MonoBehaviour {
 	// Use this for initialization
 	void Awake(){
 		pause = FindObjectOfType<Button_Pause> ();
-		// Skipped when Button_Hint set x after a skipped or failed video, since the game is
+		// Skipped when Button_Hint set alreadyPaused after a skipped or failed video, since the game is
 		// already paused.
-		if (!Button_Hint.x)
+		if (!Button_Hint.alreadyPaused)
 			pause.Pause ();
 		_button = GetComponentInChildren<Button> ();
 	}

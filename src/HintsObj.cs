@@ -67,16 +67,11 @@ public class HintsObj : MonoBehaviour {
 
 			Vector2 initSize = obj.GetComponent<Image> ().rectTransform.sizeDelta;
 
-			Color temp = init;
-
 			// Triples width and height, for example 40x30 becomes 120x90, and restores the saved
 			// size after the flash.
 			obj.GetComponent<Image> ().rectTransform.sizeDelta = new Vector2 (initSize.x + initSize.x + initSize.x, initSize.y + initSize.y + initSize.y);
 
-			temp = Color.yellow;
-
-
-			obj.GetComponent<Image> ().color = temp;
+			obj.GetComponent<Image> ().color = Color.yellow;
 
 			yield return new WaitForSeconds (0.5f);
 

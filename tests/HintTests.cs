@@ -68,7 +68,7 @@ public class HintTests : Play
 		Advertisement.MakeReady(ShowResult.Skipped);
 		Wait(0.1f);
 		Tap("Button_Video");
-		Assert.True(Button_Hint.x);
+		Assert.True(Button_Hint.alreadyPaused);
 		Assert.True(Button_Pause.isPause);
 		Wait(0.1f);
 		Tap("Button_OK");
