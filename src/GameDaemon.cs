@@ -7,7 +7,7 @@ public class GameDaemon : MonoBehaviour {
 	/// <summary>
 	/// Static counter raised by found items; reset per scene in Awake.
 	/// </summary>
-	public static int dynamicCheck;
+	public static int foundCount;
 
 	public int successCount;
 
@@ -17,7 +17,7 @@ public class GameDaemon : MonoBehaviour {
 
 	void Awake () {
 
-		dynamicCheck = 0;
+		foundCount = 0;
 
 		Storage.currentLevel = Application.loadedLevel;
 
@@ -33,10 +33,10 @@ public class GameDaemon : MonoBehaviour {
 	void Update () {
 		
 		// Once all are found, the score is saved once and the behaviour switches itself off.
-		if (dynamicCheck == successCount) {
+		if (foundCount == successCount) {
 
 			// Saved under the level number as key, as Canvas_leaderboard and fb read it.
-			PlayerPrefs.SetInt (Application.loadedLevel.ToString (), Scoress ());
+			PlayerPrefs.SetInt (Application.loadedLevel.ToString (), ScoreWithBonus ());
 
 			Debug.Log ("GD : " + Application.loadedLevelName + score.getScore ());
 
@@ -60,7 +60,7 @@ public class GameDaemon : MonoBehaviour {
 
 	}
 
-	int Scoress () {
+	int ScoreWithBonus () {
 
 		int bonus = 0;
 

@@ -84,7 +84,7 @@ public class RightObject : MonoBehaviour
 
 		//Set enabled field of object Image_Component to false.(Thus, removing the object form the grid)
 		GameObject.Find(name).GetComponent<Image>().enabled = false;
-		GameDaemon.dynamicCheck++;
+		GameDaemon.foundCount++;
 
 		// The win test reads the other item's enabled flag, so the second item to be removed
 		// always triggers the win, whichever order they are found in.
@@ -110,7 +110,7 @@ public class RightObject : MonoBehaviour
 		}
       
 		//Send score to score keeper
-		ScoreKeeper.Score100();
+		ScoreKeeper.Score50();
 
 		//Select the pseudo image and place it in the position of the removed image.
 		this.size = size;

@@ -6,7 +6,7 @@ public static class ScoreKeeper
 	//Holds score upladated at runtime.
 	static int SCORE;
 	//Stored scores of the levels.
-	static int[] arr = new int[14];
+	static int[] levelScores = new int[14];
 
 	//Return current value of score.
 	public static int getScore()
@@ -21,9 +21,8 @@ public static class ScoreKeeper
 	SCORE += 1;
 	}
 	//Increment value of Score by 50.
-	public static void Score100()
+	public static void Score50()
 	{
-		// Adds 50 even though the method name says 100.
 		SCORE = SCORE + 50;
 	}
 	//Decrement value of Score by 25.
@@ -60,7 +59,7 @@ public static class ScoreKeeper
 	public static void levelTrans(int level)
 	{
 		// The level must be in the range 0 to 13, or the array index throws.
-		arr[level] = SCORE;
+		levelScores[level] = SCORE;
 		ScoreReset();
 	}
 
@@ -70,7 +69,7 @@ public static class ScoreKeeper
 		PlayerPrefs.SetInt("HighScore", 0);		
 	}
 
-	//Reset the stored high score to 0 and reset the arr[] array to 0, 
+	//Reset the stored high score to 0 and reset the levelScores[] array to 0, 
 	//so that the value of a scene after level transition for a recently started game at score 0.
 	public static void startReset()
 	{
@@ -78,9 +77,9 @@ public static class ScoreKeeper
 
 		// Clears the scores saved for every level as well as the current score and the stored high
 		// score.
-		for(int i = 0; i < arr.Length; i++)
+		for(int i = 0; i < levelScores.Length; i++)
 		{
-			arr[i] = 0;
+			levelScores[i] = 0;
 		}
 		prefReset();
 	}
