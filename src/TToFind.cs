@@ -8,7 +8,7 @@ using UnityEngine.UI;
 /// </summary>
 public class TToFind : MonoBehaviour 
 {
-	Vector3 postion;
+	Vector3 position;
 
 	//Return the scroll view in the original form.
 	Vector2 offsetMinOrg;
@@ -40,7 +40,7 @@ public class TToFind : MonoBehaviour
 	void Init()
 	{
 		// The position and offsets saved in Awake are what every later reset goes back to.
-		postion = GetComponent<RectTransform>().position;
+		position = GetComponent<RectTransform>().position;
 
 		//getting earlier original values
 		offsetMaxOrg = gameObject.GetComponent<RectTransform>().offsetMax;
@@ -81,25 +81,25 @@ public class TToFind : MonoBehaviour
 
 		// The section is moved in the opposite direction to the subject. For example, with the
 		// original x at 10 and a subject x of 4, dist is 6 and the section moves to x = 16.
-		if(subjectPos.x < postion.x)
+		if(subjectPos.x < position.x)
 		{
-			dist = Mathf.Abs(postion.x - subjectPos.x);
+			dist = Mathf.Abs(position.x - subjectPos.x);
 			digress = true;
 		}
 		else
 			{
 			digress = false;
-			dist = Mathf.Abs(subjectPos.x - postion.x);
+			dist = Mathf.Abs(subjectPos.x - position.x);
 		}
 
 		if(dist != 0 && digress == true)
-		gameObject.GetComponent<RectTransform>().position = new Vector3(postion.x + dist, postion.y, postion.z);
+		gameObject.GetComponent<RectTransform>().position = new Vector3(position.x + dist, position.y, position.z);
 
 		else if(dist != 0 && digress == false)
-		gameObject.GetComponent<RectTransform>().position = new Vector3(postion.x - dist, postion.y, postion.z);
+		gameObject.GetComponent<RectTransform>().position = new Vector3(position.x - dist, position.y, position.z);
 
 		Debug.Log(subjectPos.x.ToString());
-		Debug.Log(postion.x.ToString());
+		Debug.Log(position.x.ToString());
 		Debug.Log(dist.ToString());
 
 	}
@@ -134,7 +134,7 @@ public class TToFind : MonoBehaviour
 		// The item's place in the list, from 1 for the first to 0 for the last, is the scroll
 		// position that brings it to the middle of the view.
 		float newnormalizedPosition = (float)obj.transform.GetSiblingIndex() /
-		 							(float)(scroll.content.transform.childCount - 1);
+		 							(scroll.content.transform.childCount - 1);
 
 		newnormalizedPosition = Mathf.Clamp01(1 - newnormalizedPosition);
 		scroll.verticalNormalizedPosition = newnormalizedPosition;
