@@ -11,70 +11,70 @@ public class Menu_Box : MonoBehaviour
 	public Image_Film film;
 
 	//Images in the Panel_res object.
-	Image[] texts;
+	Image[] images;
 
 	// Use this for initialization
 	void Awake() 
 	{
 		// This array also includes an Image on this object itself, if it has one.
-		texts = gameObject.GetComponentsInChildren<Image>();
+		images = gameObject.GetComponentsInChildren<Image>();
 
 		//Disable all the images in menu.
 		DisableMenu();
 
-		//Initialise text to be invisible,i-e, set a trasparency of 0% with minimal intrusion to player.
+		//Initialise the images to be invisible,i-e, set a trasparency of 0% with minimal intrusion to player.
 		InitFade();
 	}
 
-	//Disable the text.
+	//Disable the images.
 	void DisableMenu()
 	{
 		//Set the enabled feild to be false for all Image component in Panel_res.
-		foreach(Image text in texts)
+		foreach(Image image in images)
 		{
-			text.enabled = false;
+			image.enabled = false;
 		}
 	}
 
-	//Enable the text.
+	//Enable the images.
 	void EnableMenu()
 	{
 		//Set the enabled feild to be true for all Image component in Panel_res.
-		foreach(Image text in texts)
+		foreach(Image image in images)
 		{
-			text.enabled = true;
+			image.enabled = true;
 		}
 	}
 
 	//At first all the images are made invisible.
 	void InitFade()
 	{
-		foreach(Image text in texts)
+		foreach(Image image in images)
 		{
-			//used to inintialise text to be invisible.
-			text.CrossFadeAlpha(0, 1f, true);
+			//used to inintialise the image to be invisible.
+			image.CrossFadeAlpha(0, 1f, true);
 		}
 	}
 
-	//The progression of text from invisible state to a fully visible one with transparency of 100%.
+	//The progression of the images from invisible state to a fully visible one with transparency of 100%.
 	//Each image is faded in turn, at an interval of half a second.
 	IEnumerator FinalFade()
 	{
 		//Fade towards full visibility.
 		//50 -> 70 -> 100
-		foreach(Image text in texts)
+		foreach(Image image in images)
 		{
 			// CrossFadeAlpha scales the colour's alpha, so targets above 1 give no more visibility
 			// than 1.
-			text.CrossFadeAlpha(50, 0.5f, false);
+			image.CrossFadeAlpha(50, 0.5f, false);
 
 			yield return new WaitForSeconds(0.5f);
 
-			text.CrossFadeAlpha(70, 1f, false);
+			image.CrossFadeAlpha(70, 1f, false);
 
 			yield return new WaitForSeconds(0.5f);
 			//Final change of transparency.
-			text.CrossFadeAlpha(100, 1f, false);
+			image.CrossFadeAlpha(100, 1f, false);
 		}
 	}
 
@@ -98,9 +98,9 @@ public class Menu_Box : MonoBehaviour
 	//Not used(experimental purpose).
 	void changeFontColor()
 	{
-		foreach(Image text in texts)
+		foreach(Image image in images)
 		{
-			text.color = Color.blue;
+			image.color = Color.blue;
 		}
 	}
 	
