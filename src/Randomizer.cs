@@ -18,23 +18,23 @@ public class Randomizer : MonoBehaviour {
 
 	void fillMatrix () {
 
-		ArrayList clo = new ArrayList ();
+		ArrayList order = new ArrayList ();
 
 		while (true) {
 
 			// Range with int arguments excludes the top, giving 1 to 10; the loop stops once all
 			// ten distinct values are drawn.
-			int five = Random.Range (1, 11);
+			int index = Random.Range (1, 11);
 
-			if (clo.Contains (five)) 
+			if (order.Contains (index)) 
 				continue;
 			else {
 
-				clo.Add (five);
+				order.Add (index);
 
 			}
 
-			if (clo.Count == 10)
+			if (order.Count == 10)
 				break;
 
 		}
@@ -43,7 +43,7 @@ public class Randomizer : MonoBehaviour {
 
 			// Snapshot every source position first so later moves do not overwrite positions still
 			// to be read.
-			positionMatrix [k] = children [System.Convert.ToInt32 (clo [k])].transform.position;
+			positionMatrix [k] = children [System.Convert.ToInt32 (order [k])].transform.position;
 
 		}
 			

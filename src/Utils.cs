@@ -11,9 +11,9 @@ public static class Utils
 		// A null image is ignored and no exception is thrown.
 		if(p_image !=null)
 		{
-			Color __alpha = p_image.color;
-			__alpha.a = p_transparency;
-			p_image.color = __alpha;
+			Color color = p_image.color;
+			color.a = p_transparency;
+			p_image.color = color;
 		}
 	}
 
@@ -26,12 +26,12 @@ public static class Utils
 		for(int i = arr.Length - 1; i > 0; i--)
 		{
 			//Get some random index from 0 to i(inclusive).
-			int rando = UnityEngine.Random.Range(0, i + 1);
-			//Swap arr[i] and arr[rando].
+			int randomIndex = UnityEngine.Random.Range(0, i + 1);
+			//Swap arr[i] and arr[randomIndex].
 			T temp = arr[i];
-			arr[i] = arr[rando];
+			arr[i] = arr[randomIndex];
 			//Return the original value that is temporarily stored.
-			arr[rando] = temp;
+			arr[randomIndex] = temp;
 		}
 	}
 }
