@@ -12,7 +12,7 @@ public class Behaviour_Hint_Button : MonoBehaviour {
 		// Hint text stays hidden until ShowHints runs.
 		gameObject.GetComponentInParent<Text> ().enabled = false;
 
-		StartCoroutine (sizeR ());
+		StartCoroutine (pulse ());
 	
 	}
 	
@@ -21,7 +21,7 @@ public class Behaviour_Hint_Button : MonoBehaviour {
 	
 	}
 
-	IEnumerator sizeR () {
+	IEnumerator pulse () {
 
 		// Pulses by +10 then +15 pixels around the stored size, one cycle every 1.25 s.
 		while (!isChecked) {

@@ -8,7 +8,7 @@ using UnityEngine.UI;
 /// </summary>
 public class Title_Behavior : MonoBehaviour 
 {
-	//Condition for stopping the loop in DarkFader().
+	//Condition for stopping the loop in Pulse().
 	private bool isChecked;
 
 	void Awake () 
@@ -19,7 +19,7 @@ public class Title_Behavior : MonoBehaviour
 	void Start () 
 	{
 		Debug.Log("In Start()");
-		StartCoroutine(DarkFader());
+		StartCoroutine(Pulse());
 	}
 	
 	// Update is called once per frame
@@ -28,7 +28,7 @@ public class Title_Behavior : MonoBehaviour
 	}
 	
 	//Using a coroutine to call the running of internal logic.
-	IEnumerator DarkFader()
+	IEnumerator Pulse()
 	{
 		Debug.Log("before while");
 		//Pulse the size of the title while isChecked is false.
