@@ -32,16 +32,16 @@ public class Image_Title : MonoBehaviour
 		title.rectTransform.sizeDelta = newSize;
 		
 		title.enabled = true;
-		float depth = 10f;
+		float growth = 10f;
 		
 		// Ten steps of 10 px, 0.1 s apart: the last step adds 100 px and brings the title back to
 		// its original size in about one second.
 		for(int i = 0; i <= 9 ; ++i)
 		{
 			yield return new WaitForSeconds(0.1f);
-			title.rectTransform.sizeDelta = newSize + new Vector2(depth, depth);
+			title.rectTransform.sizeDelta = newSize + new Vector2(growth, growth);
 		
-			depth+=10;
+			growth+=10;
 		}
 	}
 

@@ -81,10 +81,10 @@ public class Menu_Box : MonoBehaviour
 	// Use this for initialization
 	void Start() 
 	{
-		StartCoroutine(start());
+		StartCoroutine(showMenu());
 	}
 
-	IEnumerator start()
+	IEnumerator showMenu()
 	{
 		EnableMenu();
 
