@@ -33,7 +33,7 @@ public class Image_Frame : MonoBehaviour {
 	void Brighten () {
 
 		// Color channels clamp at 1, so 255 acts as opaque white, overriding the 0.7 just set.
-		images [1].GetComponent<Image> ().color = new Color (255f, 255f, 255f, 255f);
+		images [1].color = new Color (255f, 255f, 255f, 255f);
 
 	}
 }
