@@ -32,12 +32,12 @@ public class fb : MonoBehaviour {
 
 	public void ShareScoreOnFB()
 	{
-		Application.OpenURL ("https://www.facebook.com/dialog/feed?app_id="+AppID+"&link="+Link+"&picture="+Picture+"&name="+ReplaceSpace(Name)+"&caption="+ReplaceSpace(Caption)+"&description="+ReplaceSpace(Description)+"&redirect_uri=https://facebook.com/");
+		Application.OpenURL ("https://www.facebook.com/dialog/feed?app_id="+AppID+"&link="+Link+"&picture="+Picture+"&name="+Escape(Name)+"&caption="+Escape(Caption)+"&description="+Escape(Description)+"&redirect_uri=https://facebook.com/");
 	}
 
 
 
-	private string ReplaceSpace(string val)
+	private string Escape(string val)
 	{
 		// The whole value is escaped, so characters such as & and # can't break the address.
 		return System.Uri.EscapeDataString (val);
